@@ -221,3 +221,20 @@ public class TsAdsManager : MonoBehaviour
     #endregion
 
 }
+
+public enum AMPosition
+{
+    Top,
+    Bottom
+}
+
+public enum AccountName
+{
+    JalvaNex,
+    DorralorStudio,
+    BrameFen,
+    TalriZa,
+    BrataLio,
+    SelvaLin,
+    RenbeBex
+}
