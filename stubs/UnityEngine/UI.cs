@@ -32,7 +32,9 @@ namespace UnityEngine.UI
     {
         public Sprite sprite { get; set; }
         public Color color { get; set; } = Color.white;
-        public float fillAmount { get; set; } = 1;
+        float fill = 1;
+        // Unity keeps the fill between 0 and 1.
+        public float fillAmount { get { return fill; } set { fill = Mathf.Clamp(value, 0, 1); } }
     }
 
     public sealed class Text : Behaviour
