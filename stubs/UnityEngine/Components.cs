@@ -67,7 +67,9 @@ namespace UnityEngine
     public sealed class AudioSource : Behaviour
     {
         public bool isPlaying { get; private set; }
-        public void Play() { isPlaying = true; }
+        // The playback position: Play starts the clip again from 0.
+        public float time { get; set; }
+        public void Play() { isPlaying = true; time = 0; }
         public void Stop() { isPlaying = false; }
     }
 
