@@ -36,7 +36,7 @@ public class CombColl : MonoBehaviour
 
                 if (GameManager.Instance.ArrowCount == 5)
                 {
-                    GameObject.Find("HairLayer2").GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 1);
+                    GameObject.Find("HairLayer1").GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 1);
                     ITween.Rotations("HairLayer1", -11.905f, 0.5f, 0f, iTween.EaseType.linear, "", gameObject);
                 }
 

@@ -41,7 +41,7 @@ public class Comb3Coll : MonoBehaviour {
 					}
 					if(GameManager.Instance.ArrowCount == 5)
 					{
-						GameObject.Find("HairLayer2").GetComponent<SpriteRenderer>().color = new Color(1f,1f,1f,1f);
+						GameObject.Find("HairLayer1").GetComponent<SpriteRenderer>().color = new Color(1f,1f,1f,1f);
 						ITween.Rotations("HairLayer1",-11.905f,0.5f,0.0f,iTween.EaseType.linear,string.Empty,gameObject);
 					}
 					if(GameManager.Instance.ArrowCount == 6)
