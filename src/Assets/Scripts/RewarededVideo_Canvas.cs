@@ -21,6 +21,7 @@ public class RewarededVideo_Canvas : MonoBehaviour
         {
             myButton.onClick.RemoveListener(ShowAd);
             Destroy(this);
+            enabled = false;
             Destroy(videoIcon);
             myButton.interactable = true;
             return;
