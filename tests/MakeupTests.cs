@@ -179,6 +179,7 @@ public class MakeupTests : GameTest
         SceneManager.LoadScene(0);
         Host.Frame();
         build();
+        Btn(reward).interactable = false;
         Host.Frame();
         Assert.True(Btn(reward).interactable);
         Assert.False(Btn(video).enabled);
