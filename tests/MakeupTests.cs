@@ -38,12 +38,11 @@ public class MakeupTests : GameTest
         foreach (string n in names) Make(n, typeof(SpriteRenderer));
     }
 
-    static GameObject NextBtn(GameObject target)
+    static void NextBtn(GameObject target)
     {
         GameObject next = At(Make("NextBtn", typeof(SpriteRenderer), typeof(BoxCollider), typeof(tk2dButton)), 5, -2);
         next.GetComponent<tk2dButton>().targetObject = target;
         next.GetComponent<tk2dButton>().messageName = "NextScene";
-        return next;
     }
 
     // Scene 9 as the Inspector wires it: Kit1/Kit2 open the cheek and lipstick tabs, ShadeNCover and LipStickBtnN pick a
