@@ -139,9 +139,8 @@ namespace UnityEngine
         {
             Button button = go.GetComponent<Button>();
             tk2dButton tk = go.GetComponent<tk2dButton>();
-            if (!go.activeInHierarchy) { }
-            else if (button != null) { if (button.enabled && button.interactable) button.onClick.Invoke(); }
-            else if (tk != null && tk.enabled && tk.targetObject) tk.targetObject.SendMessage(tk.messageName);
+            if (go.activeInHierarchy && button != null) { if (button.enabled && button.interactable) button.onClick.Invoke(); }
+            else if (go.activeInHierarchy && tk != null && tk.enabled && tk.targetObject) tk.targetObject.SendMessage(tk.messageName);
             EndFrame();
         }
 
