@@ -14,12 +14,11 @@ namespace UnityEngine.Advertisements
     {
         static ShowResult? loaded;
         public static bool isSupported { get { return true; } }
-        public static bool isInitialized { get; private set; }
         public static string gameId { get; private set; }
         /// <summary>How many ads were shown since the scene began.</summary>
         public static int ShownCount { get; private set; }
 
-        public static void Initialize(string id) { gameId = id; isInitialized = true; }
+        public static void Initialize(string id) { gameId = id; }
         public static bool IsReady() { return loaded != null; }
         public static bool IsReady(string placementId) { return loaded != null; }
         public static void Show() { Show(null, null); }
@@ -37,6 +36,6 @@ namespace UnityEngine.Advertisements
         /// <summary>A test's own call: makes one ad ready, which ends with the given result when shown.</summary>
         public static void LoadForTest(ShowResult result) { loaded = result; }
 
-        internal static void Clear() { loaded = null; isInitialized = false; gameId = null; ShownCount = 0; }
+        internal static void Clear() { loaded = null; gameId = null; ShownCount = 0; }
     }
 }

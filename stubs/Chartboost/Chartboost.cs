@@ -5,9 +5,8 @@ namespace ChartboostSDK
 {
     public class CBLocation
     {
-        public static readonly CBLocation Default = new CBLocation("Default");
-        public string Name { get; private set; }
-        CBLocation(string name) { Name = name; }
+        public static readonly CBLocation Default = new CBLocation();
+        CBLocation() { }
     }
 
     public static class Chartboost

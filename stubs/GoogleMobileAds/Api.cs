@@ -10,13 +10,10 @@ namespace GoogleMobileAds.Api
 
     public class AdRequest
     {
-        public bool ChildDirected { get; private set; }
-
         public class Builder
         {
-            bool childDirected;
-            public Builder TagForChildDirectedTreatment(bool value) { childDirected = value; return this; }
-            public AdRequest Build() { return new AdRequest { ChildDirected = childDirected }; }
+            public Builder TagForChildDirectedTreatment(bool value) { return this; }
+            public AdRequest Build() { return new AdRequest(); }
         }
     }
 

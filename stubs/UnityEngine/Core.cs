@@ -193,10 +193,7 @@ namespace UnityEngine
 
     public sealed class RectTransform : Transform { }
 
-    public sealed class Coroutine
-    {
-        internal Host.Routine routine;
-    }
+    public sealed class Coroutine { }
 
     public class YieldInstruction { }
 

@@ -12,7 +12,7 @@ namespace UnityEngine
     public static class Host
     {
         internal sealed class Timer { public MonoBehaviour owner; public string method; public double at; }
-        internal sealed class Routine { public MonoBehaviour owner; public IEnumerator body; public double wakeAt; public int frame; public Routine waitFor; public bool done; }
+        internal sealed class Routine { public MonoBehaviour owner; public IEnumerator body; public double wakeAt; public int frame; public bool done; }
 
         internal static readonly List<GameObject> objects = new List<GameObject>();
         internal static readonly List<Timer> invokes = new List<Timer>();
@@ -72,7 +72,7 @@ namespace UnityEngine
             {
                 if (r.done) continue;
                 if (r.owner.destroyed || !r.owner.gameObject.activeInHierarchy) { r.done = true; continue; }
-                if ((r.waitFor == null || r.waitFor.done) && r.wakeAt <= time && r.frame < frameCount) Advance(r);
+                if (r.wakeAt <= time && r.frame < frameCount) Advance(r);
             }
             routines.RemoveAll(r => r.done);
             Input.EndFrame();
@@ -196,17 +196,15 @@ namespace UnityEngine
             Routine r = new Routine { owner = owner, body = body };
             routines.Add(r);
             Advance(r);
-            return new Coroutine { routine = r };
+            return new Coroutine();
         }
 
         static void Advance(Routine r)
         {
-            r.waitFor = null;
             if (!r.body.MoveNext()) { r.done = true; return; }
             object y = r.body.Current;
             r.frame = frameCount;
             r.wakeAt = y is WaitForSeconds ? time + ((WaitForSeconds)y).seconds : time;
-            if (y is Coroutine) r.waitFor = ((Coroutine)y).routine;
         }
 
         internal static void Destroy(Object obj)
