@@ -5,13 +5,6 @@ using Xunit;
 // Job 19: the motion effects, one test for each kind.
 public class EffectTests : GameTest
 {
-    // The z angle in (-180, 180].
-    static float Z(GameObject go)
-    {
-        float z = go.transform.eulerAngles.z;
-        return z > 180 ? z - 360 : z;
-    }
-
     [Fact]
     public void PingPongTweensSwingSmoothlyToTheirEndsAndBack()
     {
@@ -21,6 +14,7 @@ public class EffectTests : GameTest
         GameObject left = Make("Left", typeof(LeftArrowEffect));
         GameObject scale = Make("Scale", typeof(ScaleBtnEffect));
         down.transform.position = left.transform.position = new Vector3(1, 2, 0);
+        scale.transform.localScale = new Vector3(0.8f, 0.8f, 1);
         Func<float>[] values = { () => arrow.transform.localScale.x, () => Z(button), () => down.transform.position.y, () => left.transform.position.x };
         // Ends reached, and no frame jumps further than about two frames of motion (a loop would snap back).
         float[] lo = { 0.98f, -5, 1.8f, 1 }, hi = { 1, 5, 2, 1.2f }, step = { 0.004f, 2, 0.03f, 0.03f };
@@ -37,6 +31,8 @@ public class EffectTests : GameTest
                 min[i] = Math.Min(min[i], now);
                 max[i] = Math.Max(max[i], now);
             }
+            // The way back is the way out played backwards: the elastic swing stays above the resting scale.
+            Assert.True(scale.transform.localScale.x >= 0.8f);
             // Half a second in, the elastic ScaleBtnEffect stands at its end.
             if (frame == 30) Assert.Equal(new Vector3(1.1f, 1.1f, 1), scale.transform.localScale);
         }
@@ -47,7 +43,7 @@ public class EffectTests : GameTest
         }
         Assert.Equal(new Vector3(1, 2, 0), down.transform.position);
         Assert.Equal(new Vector3(1, 2, 0), left.transform.position);
-        Assert.Equal(Vector3.one, scale.transform.localScale);
+        Assert.Equal(new Vector3(0.8f, 0.8f, 1), scale.transform.localScale);
     }
 
     [Fact]
@@ -111,6 +107,13 @@ public class EffectTests : GameTest
         Host.DragTo(new Vector3(1, -4, 0));
         Host.Run(0.05f);
         Assert.Equal(new Vector3(1, 0.9f, 0), lens.transform.position);
+        // With the mouse resting 0.05 away, the lens sits under it on every frame.
+        Host.DragTo(new Vector3(1.05f, 1, 0));
+        for (int frame = 0; frame < 3; frame++)
+        {
+            Host.Frame();
+            Assert.Equal(new Vector3(1.05f, 1, 0), lens.transform.position);
+        }
 
         GameObject knob = Make("Knob", typeof(BoxCollider), typeof(RotateAxix));
         knob.transform.position = new Vector3(5, 5, 0);

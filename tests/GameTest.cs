@@ -25,6 +25,13 @@ public abstract class GameTest
         return new GameObject(name, types);
     }
 
+    // The z angle in (-180, 180].
+    protected static float Z(GameObject go)
+    {
+        float z = go.transform.eulerAngles.z;
+        return z > 180 ? z - 360 : z;
+    }
+
     // The sound and particle objects the scripts pick at random: Down1-3, Up1-4, TaskS1-6, Front1-7, Task1-11.
     protected static void Sounds()
     {

@@ -149,18 +149,31 @@ public class HairStyleTests : GameTest
         Assert.Equal(2, GameManager.Instance.ArrowCount);
     }
 
-    [Theory, InlineData(1), InlineData(2), InlineData(3)]
-    public void FifthStrokeShowsTheFirstHairLayer(int n)
+    // The fifth stroke shows HairLayer1 turned below 0; the eighth turns it forward to its angle above 0.
+    [Theory, InlineData(1, 18.216f), InlineData(2, 16.593f), InlineData(3, 18.216f)]
+    public void FifthStrokeShowsTheFirstHairLayerAndTheEighthTurnsItTheShortWay(int n, float eighth)
     {
         Ready(n);
-        for (int stroke = 1; stroke <= 5; stroke++)
+        GameObject layer = GameObject.Find("HairLayer1");
+        float fifth = 0;
+        for (int stroke = 1; stroke <= 8; stroke++)
         {
-            Assert.Equal(0f, Get<SpriteRenderer>("HairLayer1").color.a);
+            if (stroke <= 5) Assert.Equal(0f, Get<SpriteRenderer>("HairLayer1").color.a);
             Stroke();
-            Host.Run(0.6f);
+            for (int frame = 0; frame < 36; frame++)
+            {
+                Host.Frame();
+                if (stroke == 8) Assert.InRange(Z(layer), fifth, eighth + 0.001f);
+            }
+            if (stroke == 5)
+            {
+                Assert.Equal(1f, Get<SpriteRenderer>("HairLayer1").color.a);
+                Assert.Equal(0f, Get<SpriteRenderer>("HairLayer2").color.a);
+                fifth = Z(layer);
+                Assert.InRange(fifth, -26, -11);
+            }
         }
-        Assert.Equal(1f, Get<SpriteRenderer>("HairLayer1").color.a);
-        Assert.Equal(0f, Get<SpriteRenderer>("HairLayer2").color.a);
+        Assert.Equal(eighth, Z(layer), 3);
     }
 
     // The comb strokes up to the last; before each of the last few, a hair pin: released outside its box it goes

@@ -15,7 +15,7 @@ public class iTween : MonoBehaviour
     Hashtable args;
     EaseType ease;
     LoopType loop;
-    bool local, running, done;
+    bool local, running, done, back;
     float begin, elapsed, duration;
     Vector3 from, to;
 
@@ -104,6 +104,7 @@ public class iTween : MonoBehaviour
             to.x = Number(args, "x", to.x);
             to.y = Number(args, "y", to.y);
             to.z = Number(args, "z", to.z);
+            if (kind == Kind.Rotate) to = new Vector3(Near(to.x, from.x), Near(to.y, from.y), Near(to.z, from.z));
         }
         duration = args.Contains("speed") ? (to - from).magnitude / Number(args, "speed", 1) : Number(args, "time", 1);
         running = true;
@@ -121,11 +122,11 @@ public class iTween : MonoBehaviour
         else elapsed += Time.deltaTime;
         if (elapsed < duration)
         {
-            float e = Ease(ease, elapsed / duration);
+            float e = Ease(ease, back ? 1 - elapsed / duration : elapsed / duration);
             Apply(from + (to - from) * e);
             return;
         }
-        Apply(to);
+        Apply(back ? from : to);
         if (loop == LoopType.none)
         {
             End();
@@ -135,8 +136,14 @@ public class iTween : MonoBehaviour
             return;
         }
         elapsed -= duration;
-        if (loop == LoopType.pingPong) { Vector3 t = from; from = to; to = t; }
+        if (loop == LoopType.pingPong) back = !back;
         else Apply(from);
+    }
+
+    // As iTween: a target angle more than half a turn away is first moved one whole turn toward the start.
+    static float Near(float to, float from)
+    {
+        return Math.Abs(to - from) <= 180 ? to : to > from ? to - 360 : to + 360;
     }
 
     static float Ease(EaseType type, float t)
