@@ -156,22 +156,24 @@ public class HairStyleTests : GameTest
         Ready(n);
         GameObject layer = GameObject.Find("HairLayer1");
         float fifth = 0;
-        for (int stroke = 1; stroke <= 8; stroke++)
+        for (int stroke = 1; stroke <= 7; stroke++)
         {
-            if (stroke <= 5) Assert.Equal(0f, Get<SpriteRenderer>("HairLayer1").color.a);
+            if (stroke <= 5) Assert.Equal(0f, layer.GetComponent<SpriteRenderer>().color.a);
             Stroke();
-            for (int frame = 0; frame < 36; frame++)
-            {
-                Host.Frame();
-                if (stroke == 8) Assert.InRange(Z(layer), fifth, eighth + 0.001f);
-            }
+            Host.Run(0.6f);
             if (stroke == 5)
             {
-                Assert.Equal(1f, Get<SpriteRenderer>("HairLayer1").color.a);
+                Assert.Equal(1f, layer.GetComponent<SpriteRenderer>().color.a);
                 Assert.Equal(0f, Get<SpriteRenderer>("HairLayer2").color.a);
                 fifth = Z(layer);
                 Assert.InRange(fifth, -26, -11);
             }
+        }
+        Stroke();
+        for (int frame = 0; frame < 36; frame++)
+        {
+            Host.Frame();
+            Assert.InRange(Z(layer), fifth, eighth + 0.001f);
         }
         Assert.Equal(eighth, Z(layer), 3);
     }
