@@ -53,13 +53,13 @@ public class ExitDialogTests : GameTest
     }
 
     [Fact]
-    public void RateLowersTheFlagAndSlidesAwayAndYesQuits()
+    public void RateReopensTheMenuAndSlidesAwayAndYesQuits()
     {
         GameObject dialog = Dialog();
         Escape();
         dialog.SendMessage("BtnRate");
         Host.Run(0.5f);
-        Assert.False(GameManager.Instance.b_ExitDialogEnable);
+        AssertMenuUsable(true);
         Assert.Equal(new Vector3(10, 0, -0.79f), dialog.transform.position);
         Assert.False(Host.HasQuit);
         dialog.SendMessage("BtnYes");

@@ -170,6 +170,10 @@ public class MakeupTests : GameTest
         Host.Click(Find(video));
         Assert.True(boxs.activeSelf);
         Assert.False(Btn(reward).interactable);
+        Advertisement.LoadForTest(ShowResult.Skipped);
+        Host.Click(Find(video));
+        Assert.False(Btn(reward).interactable);
+        Assert.Equal(0, PlayerPrefs.GetInt(video));
         Advertisement.LoadForTest(ShowResult.Finished);
         Host.Click(Find(video));
         Assert.True(Btn(reward).interactable);
@@ -197,10 +201,10 @@ public class MakeupTests : GameTest
         RewardNeedsAFinishedAdThenStays(BuildDressUp, "Vid1", "Dress9B", "Dress10B");
     }
 
-    // Face painting: a sprite of blue pixels on a 1 x 1 collider centred at the origin.
-    SpriteRenderer Face()
+    // Face painting: a sprite of blue pixels on a 1 x 1 collider centred at (at, 0).
+    SpriteRenderer Face(float at = 0)
     {
-        GameObject face = Make("Face", typeof(SpriteRenderer), typeof(CircleCollider2D));
+        GameObject face = At(Make("Face", typeof(SpriteRenderer), typeof(CircleCollider2D)), at, 0);
         Painting p = face.AddComponent<Painting>();
         p.radius = 5;
         p.InitialColor = new Color(1, 0, 0, 1);
@@ -217,8 +221,11 @@ public class MakeupTests : GameTest
     public void HeldMousePaintsADiscAroundTheHitPoint()
     {
         SpriteRenderer face = Face();
+        SpriteRenderer other = Face(3);
+        Sprite untouched = other.sprite;
         Host.Press(face.gameObject, new Vector3(0.25f, -0.25f, 0));
         Host.Frame();
+        Assert.Same(untouched, other.sprite);
         Texture2D t = face.sprite.texture;
         Assert.Equal("Face1", face.sprite.name);
         Assert.Equal(1f, t.GetPixel(75, 25).r);

@@ -82,6 +82,8 @@ public class RewardedVideoTests : GameTest
         Advertisement.LoadForTest(ShowResult.Skipped);
         video.ShowRewardedAd();
         Assert.False(level4.enabled);
+        Assert.Equal(0, PlayerPrefs.GetInt("LavelAddChek"));
+        Assert.Equal(1f, GameObject.Find("VideoB").GetComponent<SpriteRenderer>().color.a);
         Advertisement.LoadForTest(ShowResult.Finished);
         video.ShowRewardedAd();
         Assert.True(level4.enabled);

@@ -16,6 +16,7 @@ public GameObject CrownAct;
 
 	public bool	Btn1,Btn2,Btn3,Btn4,BtnAll;
 	public GameObject Boxs;
+	int RewardNum;
 	
 	public GameObject cnvs;
 	iTweens ITween = new iTweens ();
@@ -226,22 +227,9 @@ public GameObject CrownAct;
 		if (Advertisement.IsReady("rewardedVideo"))
 		{
 			Debug.Log("ffff");
+			RewardNum = num;
 			var options = new ShowOptions { resultCallback = HandleShowResult };
 			Advertisement.Show("rewardedVideo", options);
-			if(PlayerPrefs.GetInt(GameObject.Find("Vid" + num).name) == 0 && num == 1)
-			{	
-				PlayerPrefs.SetInt(GameObject.Find("Vid" + num).name,1);
-				GameObject.Find("Vid1").GetComponent<Image>().color = new Color(1,1,1,0);
-				GameObject.Find("Vid1").GetComponent<Button>().enabled = false;
-				GameObject.Find("Dress9B").GetComponent<Button>().interactable = true;
-			}
-			if(PlayerPrefs.GetInt(GameObject.Find("Vid" + num).name) == 0 && num == 2)
-			{	
-				PlayerPrefs.SetInt(GameObject.Find("Vid" + num).name,1);
-				GameObject.Find("Vid2").GetComponent<Image>().color = new Color(1,1,1,0);
-				GameObject.Find("Vid2").GetComponent<Button>().enabled = false;
-				GameObject.Find("Dress10B").GetComponent<Button>().interactable = true;
-			}
 		}
 		else
 		{
@@ -255,6 +243,7 @@ public GameObject CrownAct;
 		{
 		case ShowResult.Finished:
 			Debug.Log ("The ad was successfully shown.");
+			PlayerPrefs.SetInt("Vid" + RewardNum, 1);
 			if (PlayerPrefs.GetInt (GameObject.Find ("Vid1").name) == 1) 
 			{
 				PlayerPrefs.Save();

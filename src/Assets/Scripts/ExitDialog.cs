@@ -38,6 +38,11 @@ public class ExitDialog : MonoBehaviour
 	
 	void BtnRate()
 	{
+		GameObject.Find("PlayBtn").GetComponent<tk2dButton>().enabled = true;
+		GameObject.Find("PlayBtn").GetComponent<BoxCollider>().enabled = true;
+		
+		GameObject.Find("RateBtn").GetComponent<tk2dButton>().enabled = true;
+		GameObject.Find("RateBtn").GetComponent<BoxCollider>().enabled = true;
 		GameManager.Instance.b_ExitDialogEnable = false;
 		iTween.MoveTo(gameObject, iTween.Hash("position", new Vector3(10,0,-0.79f),"easeType",iTween.EaseType.easeOutQuad,"time",0.3f,"oncomplete", "", "oncompletetarget",gameObject));
 	}

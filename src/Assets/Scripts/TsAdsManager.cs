@@ -59,10 +59,17 @@ public class TsAdsManager : MonoBehaviour
 
             BannerPosLoc = BannerPosition.ToString();
             AccountNameLoc = GameAccount.ToString();
+#if UNITY_IPHONE
+            AMBannerLoc = APBannerID;
+            AMInterstitialLoc = APInterstitialID;
+            IOSUnityIDLoc = APUnityID;
+            AppleUrlLoc = AppleURL;
+#else
             AMBannerLoc = PSBannerID;
             AMInterstitialLoc = PSInterstitialID;
             AndroidUnityIDLoc = PSUnityID;
             GooglePackageLoc = GooglePackage;
+#endif
 
             InitializeAdmobBanner();
             InitializeAdmobInterstitial();

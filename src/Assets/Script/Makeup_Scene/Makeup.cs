@@ -16,6 +16,7 @@ public class Makeup : MonoBehaviour
     public bool Task1,Task2,Task3,Task4,Task5,TaskAll;
     iTweens ITween = new iTweens();
     public GameObject Boxs;
+    int RewardNum;
 
     
     public RectTransform ShaderCont;
@@ -299,24 +300,9 @@ public class Makeup : MonoBehaviour
         if (Advertisement.IsReady("rewardedVideo"))
         {
             Debug.Log("ffff");
+            RewardNum = num;
             var options = new ShowOptions { resultCallback = HandleShowResult };
             Advertisement.Show("rewardedVideo", options);
-            if (PlayerPrefs.GetInt(GameObject.Find("Video" + num).name) == 0 && num==1)
-            {
-                Debug.Log("Yes firt Btn is" + num);
-                PlayerPrefs.SetInt(GameObject.Find("Video" + num).name, 1);
-                GameObject.Find("Video1").GetComponent<Image>().color = new Color(1f, 1f, 1f, 0f);
-                GameObject.Find("Video1").GetComponent<Button>().enabled = false;
-                GameObject.Find("HairBtn9").GetComponent<Button>().interactable = true;
-            }
-            if (PlayerPrefs.GetInt(GameObject.Find("Video" + num).name) == 0 && num == 2)
-            {
-                Debug.Log("Yes Second Btn is" + num);
-                PlayerPrefs.SetInt(GameObject.Find("Video" + num).name, 1);
-                GameObject.Find("Video2").GetComponent<Image>().color = new Color(1f, 1f, 1f, 0f);
-                GameObject.Find("Video2").GetComponent<Button>().enabled = false;
-                GameObject.Find("HairBtn10").GetComponent<Button>().interactable = true;
-            }
         }
         else
         {
@@ -330,6 +316,7 @@ public class Makeup : MonoBehaviour
         {
             case ShowResult.Finished:
                 Debug.Log("The ad was successfully shown.");
+                PlayerPrefs.SetInt("Video" + RewardNum, 1);
                 if (PlayerPrefs.GetInt(GameObject.Find("Video1").name) == 1)
                 {
                     PlayerPrefs.Save();

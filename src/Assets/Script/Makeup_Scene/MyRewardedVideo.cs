@@ -18,8 +18,6 @@ public class MyRewardedVideo : MonoBehaviour
             Debug.Log("ffff");
             var options = new ShowOptions { resultCallback = HandleShowResult};
             Advertisement.Show("rewardedVideo", options);
-            PlayerPrefs.SetInt("LavelAddChek", 1);
-            GameObject.Find("VideoB").GetComponent<SpriteRenderer>().color =new Color(1f, 1f, 1f, 0f);
         }
         else
         {

@@ -12,7 +12,7 @@ public class Painting : MonoBehaviour
         if (Input.GetMouseButton(0))
         {
             hitInfo = Physics2D.Raycast(Camera.main.ScreenToWorldPoint(Input.mousePosition), Vector2.zero);
-            if (hitInfo)
+            if (hitInfo && hitInfo.collider.gameObject == gameObject)
             {
                 UpdateTexture();
             }
