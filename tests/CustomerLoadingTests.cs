@@ -4,7 +4,7 @@ using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 
-// Job 4: customer arrival and hairstyle choice (Scene1, scene 1).
+// Customer arrival and hairstyle choice (Scene1, scene 1).
 public class Scene1Tests : GameTest
 {
     // Scene 1's objects, each hairstyle button calling HairSelect(n); the ads manager came up in the main menu.
@@ -68,7 +68,7 @@ public class Scene1Tests : GameTest
     }
 }
 
-// Job 5: the loading screen (LoadingScene).
+// The loading screen (LoadingScene).
 public class LoadingSceneTests : GameTest
 {
     // LoadingScene.LoadScene(number) opens the loading screen, whose bar and text the test then builds.

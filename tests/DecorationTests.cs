@@ -5,7 +5,7 @@ using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 
-// Jobs 11-13: the hair decorations (Hair1Decoration + DragDecoration, Hair2Decoration + Drag2Decoration,
+// The hair decorations (Hair1Decoration + DragDecoration, Hair2Decoration + Drag2Decoration,
 // Hair3Decoration + Drag3Decoration), each controller on an object of its class's name.
 public class DecorationTests : GameTest
 {
@@ -182,7 +182,7 @@ public class DecorationTests : GameTest
         }
     }
 
-    // The job's test finishes with the paint; here the diamonds finish, then the ribbon.
+    // The first test finishes with the paint; here the diamonds finish, then the ribbon.
     [Theory, InlineData(1), InlineData(2), InlineData(3)]
     public void NextBtnComesInOnceAndOnlyWhenRibbonDiamondsAndPaintAreAllDone(int n)
     {

@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using Xunit;
 
-// Job 19: the motion effects, one test for each kind.
+// The motion effects, one test for each kind.
 public class EffectTests : GameTest
 {
     [Fact]

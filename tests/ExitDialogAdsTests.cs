@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.Advertisements;
 using Xunit;
 
-// Job 2: the exit dialog (ExitDialog over the main menu's PlayBtn and RateBtn).
+// The exit dialog (ExitDialog over the main menu's PlayBtn and RateBtn).
 public class ExitDialogTests : GameTest
 {
     internal static GameObject Dialog()
@@ -67,7 +67,7 @@ public class ExitDialogTests : GameTest
     }
 }
 
-// Job 3: the ads manager (TsAdsManager, on the main menu).
+// The ads manager (TsAdsManager, on the main menu).
 public class TsAdsManagerTests : GameTest
 {
     static void StartManager(AMPosition position, AccountName account)

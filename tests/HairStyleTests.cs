@@ -5,7 +5,7 @@ using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 
-// Jobs 8-10: the three braiding styles (Hair1Style + DragComb + CombColl, Hair2Style + Drag2Comb + Comb2Coll,
+// The three braiding styles (Hair1Style + DragComb + CombColl, Hair2Style + Drag2Comb + Comb2Coll,
 // Hair3Style + Drag3Comb + Comb3Coll, scenes 3-5). Each test runs for style n = 1, 2, 3.
 public class HairStyleTests : GameTest
 {

@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
 
-// Jobs 6-7: the hair wash (Scene2, Drag, ParticleCollision, scene 2) and the wash extras (CollisionScript, ShowerWork).
+// The hair wash (Scene2, Drag, ParticleCollision, scene 2) and the wash extras (CollisionScript, ShowerWork).
 public class HairWashTests : GameTest
 {
     GameObject shampooBtn, showerBtn, dryerBtn, nextBtn, shampoo, cap, shower, dryer, bubbles, drop, showerP, waterP, dryerP;

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
 
-// Job 1: the main menu (MainMenu with TsAdsManager, scene 0).
+// The main menu (MainMenu with TsAdsManager, scene 0).
 public class MainMenuTests : GameTest
 {
     GameObject menu, title, play, rate, particles;

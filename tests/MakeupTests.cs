@@ -7,7 +7,7 @@ using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 
-// Jobs 14-16: makeup (Makeup, DragMakeup, scene 9), face painting (Painting), dress up (DressUp, scene 10).
+// Makeup (Makeup, DragMakeup, scene 9), face painting (Painting), dress up (DressUp, scene 10).
 public class MakeupTests : GameTest
 {
     Makeup makeup;

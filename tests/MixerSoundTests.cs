@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
 
-// Job 18: the cake mixer (DragRotation). Job 20: sound (SoundController, BgSoundController).
+// The cake mixer (DragRotation). Sound (SoundController, BgSoundController).
 public class MixerSoundTests : GameTest
 {
     static readonly string[] Layers = { "Flour1layer", "Flour2layer", "Sugar1Layer", "Sugar2Layer", "Water", "Water2" };

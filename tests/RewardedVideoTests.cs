@@ -4,7 +4,7 @@ using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 
-// Job 17: the rewarded video buttons (RewarededVideo_Canvas, MyRewardedVideo).
+// The rewarded video buttons (RewarededVideo_Canvas, MyRewardedVideo).
 public class RewardedVideoTests : GameTest
 {
     Button button;
