@@ -15,9 +15,8 @@ public class Eye : MonoBehaviour
     {
         Vector3 posi = Camera.main.ScreenToWorldPoint(Input.mousePosition);
         posi.z = 0;
-        Vector3 offset = (posi - lensOriginalPlace) * 1.0f; ;
+        Vector3 offset = posi - lensOriginalPlace;
         offset = Vector3.ClampMagnitude(offset, 0.1f);
-        Vector3 finalPos = lensOriginalPlace + offset;
         gameObject.transform.localPosition = lensOriginalPlace + offset;
     }
 

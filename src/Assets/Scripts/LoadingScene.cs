@@ -52,8 +52,7 @@ public class LoadingScene : MonoBehaviour
             goToNextScene();
 		}
 
-		string per = "Loading: " + (LoadingBar.fillAmount * 100f).ToString("f0") + "%";
-		percentageText.text = per;
+		percentageText.text = "Loading: " + (LoadingBar.fillAmount * 100f).ToString("f0") + "%";
 	}
 
   

@@ -144,15 +144,6 @@ public class TsAdsManager : MonoBehaviour
 
     public static void ShowUnityAd()
     {
-        string Uid = null;
-
-#if UNITY_IPHONE
-		Uid = IOSUnityIDLoc;
-#elif UNITY_ANDROID
-        Uid = AndroidUnityIDLoc;
-#endif
-
-
         if (Advertisement.IsReady())
         {
             Advertisement.Show();
