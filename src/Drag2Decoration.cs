@@ -6,7 +6,7 @@ public class Drag2Decoration : MonoBehaviour {
 	private Vector3 screenPoint;
 	private Vector3 offset;
 	public Vector3 myPos;
-	private int flag1,flag2 = 0;
+	private int posSaved,workedAtPos = 0;
 	public Vector3 Pos;
 	public int Sort;
 
@@ -58,20 +58,20 @@ public class Drag2Decoration : MonoBehaviour {
 		Vector3 curScreenPoint = new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
 		Vector3 curPosition = Camera.main.ScreenToWorldPoint(curScreenPoint)+ offset;
 		
-		if(flag1 == 0)
+		if(posSaved == 0)
 		{
 			myPos = transform.position;
-			flag1 = 1;
+			posSaved = 1;
 		}
 		if(myPos != transform.position)
 		{
-			flag1 = 0;
-			flag2 = 0;
+			posSaved = 0;
+			workedAtPos = 0;
 		}
 		
 		
 		gameObject.transform.position = new Vector3(curPosition.x, curPosition.y ,0);
-		if(transform.name == "ClrBrush" &&flag2 ==0)
+		if(transform.name == "ClrBrush" &&workedAtPos ==0)
 		{
 			if(GameObject.Find("Hair1BraidingClr"+Hair2Decoration.Counter).GetComponent<SpriteRenderer>().bounds.Contains(gameObject.transform.position))
 			{
@@ -91,7 +91,7 @@ public class Drag2Decoration : MonoBehaviour {
 					GameObject.Find("Hair2Decoration").GetComponent<Hair2Decoration>().BrushB();
 				}
 			}
-			flag2 = 1;
+			workedAtPos = 1;
 		}
 		if(ActionMoveEvent != null)
 		{

@@ -16,8 +16,8 @@ public class DragDecoration : MonoBehaviour
     Vector3 screenPoint;
     Vector3 offset;
     public Vector3 myPos;
-    int flag1;
-    int flag2;
+    int posSaved;
+    int workedAtPos;
     void OnMouseDown()
     {
         offset = gameObject.transform.position - Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z));
@@ -60,18 +60,18 @@ public class DragDecoration : MonoBehaviour
     {
         Vector3 nowScreenPos = new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
         Vector3 nowWorldPos = Camera.main.ScreenToWorldPoint(nowScreenPos) + offset;
-        if (flag1 == 0)
+        if (posSaved == 0)
         {
             myPos = transform.position;
-            flag1 = 1;
+            posSaved = 1;
         }
         if(myPos!=transform.position)
         {
-            flag1 = 0;
-            flag2 = 0;
+            posSaved = 0;
+            workedAtPos = 0;
         }
         gameObject.transform.position = new Vector3(nowWorldPos.x, nowWorldPos.y,0);  
-        if (gameObject.transform.name=="ClrBrush"&&flag2==0)
+        if (gameObject.transform.name=="ClrBrush"&&workedAtPos==0)
         {
             if(GameObject.Find("Hair1BraidingClr" + Hair1Decoration.Counter).GetComponent<SpriteRenderer>().bounds.Contains(gameObject.transform.position))
             {
@@ -91,7 +91,7 @@ public class DragDecoration : MonoBehaviour
                     GameObject.Find("Hair1Decoration").GetComponent<Hair1Decoration>().BrushB();
                 }
             }
-            flag2 = 1;
+            workedAtPos = 1;
         }
         if (ActionMoveEvent != null)
         {

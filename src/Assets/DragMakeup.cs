@@ -19,8 +19,8 @@ public class DragMakeup : MonoBehaviour
     Vector3 screenPoint;
     Vector3 offset;
     public Vector3 myPos;
-    int flag1;
-    int flag2;
+    int posSaved;
+    int workedAtPos;
     void OnMouseDown()
     {
         offset = gameObject.transform.position - Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z));
@@ -51,20 +51,18 @@ public class DragMakeup : MonoBehaviour
     {
         Vector3 nowScreenPos = new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
         Vector3 nowWorldPos = Camera.main.ScreenToWorldPoint(nowScreenPos) + offset;
-        Vector3 t_mousePos = Camera.main.ScreenToWorldPoint(Input.mousePosition);
-        t_mousePos.z = 0;
-        if (flag1 == 0)
+        if (posSaved == 0)
         {
             myPos = transform.position;
-            flag1 = 1;
+            posSaved = 1;
         }
         if(myPos!=transform.position)
         {
-            flag1 = 0;
-            flag2 = 0;
+            posSaved = 0;
+            workedAtPos = 0;
         }
         gameObject.transform.position = new Vector3(nowWorldPos.x, nowWorldPos.y, 0);
-        if (gameObject.transform.name == "Brush" &&flag2 ==0)
+        if (gameObject.transform.name == "Brush" &&workedAtPos ==0)
         {
             if (GameObject.Find("CheekShade1").GetComponent<SpriteRenderer>().bounds.Contains(gameObject.transform.position))
             {
@@ -86,9 +84,9 @@ public class DragMakeup : MonoBehaviour
                     GameObject.Find("Makeup").GetComponent<Makeup>().BrushBack();
                 }
             }
-            flag2 = 1;
+            workedAtPos = 1;
         }
-        if (gameObject.transform.name == "LipStick"&&flag2 ==0)
+        if (gameObject.transform.name == "LipStick"&&workedAtPos ==0)
         {
             if (GameObject.Find("Lips").GetComponent<SpriteRenderer>().bounds.Contains(gameObject.transform.position))
             {

@@ -8,8 +8,8 @@ public class Drag3Decoration : MonoBehaviour {
     private Vector3 screenPoint;
     private Vector3 offset;
     public Vector3 myPos;
-    int flag1 = 0;
-    int flag2 = 0;
+    int posSaved = 0;
+    int workedAtPos = 0;
     public event Action ActionDownEvent, ActionMoveEvent, ActionUpEvent;
     public Vector3 Pos;
     public int Sort;
@@ -76,23 +76,23 @@ public class Drag3Decoration : MonoBehaviour {
 
         Vector3 destVec = Camera.main.ScreenToWorldPoint(pos) + offset;
 
-        if (flag1 == 0)
+        if (posSaved == 0)
         {
             myPos = transform.position;
-            flag1 = 1;
+            posSaved = 1;
         }
 
         if (myPos != transform.position)
         {
-            flag1 = 0;
-            flag2 = 0;
+            posSaved = 0;
+            workedAtPos = 0;
         }
         gameObject.transform.position = new Vector3(destVec.x, destVec.y, 0);
 
 
         if (gameObject.transform.name == "ClrBrush")
         {
-            if (flag2 == 0)
+            if (workedAtPos == 0)
             {
 
                 if (GameObject.Find("Hair1BraidingClr" + Hair3Decoration.Counter).GetComponent<SpriteRenderer>().bounds.Contains(gameObject.transform.position))
@@ -116,7 +116,7 @@ public class Drag3Decoration : MonoBehaviour {
                     }
                 }
 
-                flag2 = 1;
+                workedAtPos = 1;
             }
 
 

@@ -12,7 +12,7 @@ public class DragRotation : MonoBehaviour
     public event Action ActionMoveEvent;
     public event Action ActionUpEvent;
 
-    int flag1, flag2;
+    int posSaved, workedAtPos;
     Vector3 vpos;
     int flagb;
     Vector3 screenPos;
@@ -37,7 +37,7 @@ public class DragRotation : MonoBehaviour
         screenPosition = Input.mousePosition - screenPosition;
         float angle = Mathf.Atan2(screenPosition.y, screenPosition.x) * Mathf.Rad2Deg - baseAngle;
 
-        if (flag1 == 0)
+        if (posSaved == 0)
         {
             vpos = transform.eulerAngles;
 
@@ -45,7 +45,7 @@ public class DragRotation : MonoBehaviour
             GameObject.Find("Fan2").GetComponent<tk2dSpriteAnimator>().Pause();
             GameObject.Find("Mixer1").GetComponent<tk2dSpriteAnimator>().Pause();
             GameObject.Find("Mixer2").GetComponent<tk2dSpriteAnimator>().Pause();
-            flag1 = 1;
+            posSaved = 1;
         }
 
         if (vpos != transform.eulerAngles)
@@ -54,13 +54,13 @@ public class DragRotation : MonoBehaviour
             GameObject.Find("Fan2").GetComponent<tk2dSpriteAnimator>().Resume();
             GameObject.Find("Mixer1").GetComponent<tk2dSpriteAnimator>().Resume();
             GameObject.Find("Mixer2").GetComponent<tk2dSpriteAnimator>().Resume();
-            flag1 = 0;
-            flag2 = 0;
+            posSaved = 0;
+            workedAtPos = 0;
         }
 
             gameObject.transform.rotation = Quaternion.AngleAxis(angle, Vector3.forward);
 
-        if (flag2 == 0)
+        if (workedAtPos == 0)
         {
             GameObject.Find("Fan1").GetComponent<tk2dSpriteAnimator>().Play();
             GameObject.Find("Fan2").GetComponent<tk2dSpriteAnimator>().Play();
@@ -79,7 +79,7 @@ public class DragRotation : MonoBehaviour
                 GameObject.Find("Mixer1").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, GameObject.Find("Mixer1").GetComponent<tk2dSprite>().color.a + 0.005f);
                 GameObject.Find("Mixer2").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, GameObject.Find("Mixer2").GetComponent<tk2dSprite>().color.a + 0.005f);
             }
-            flag2 = 1;
+            workedAtPos = 1;
         }
 
         if (ActionMoveEvent != null)

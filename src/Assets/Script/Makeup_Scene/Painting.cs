@@ -27,26 +27,26 @@ public class Painting : MonoBehaviour
 
     public Texture2D CopyTexture2D(Texture2D copiedTexture2D)
     {
-        float diffX, diffZ;
+        float diffX, diffY;
         Texture2D texture2d = new Texture2D(copiedTexture2D.width, copiedTexture2D.height);
         texture2d.filterMode = FilterMode.Bilinear;
         texture2d.wrapMode = TextureWrapMode.Clamp;
 
         int X = (int)((hitInfo.point.x - hitInfo.collider.bounds.min.x) * (copiedTexture2D.width / hitInfo.collider.bounds.size.x));
-        int Z = (int)((hitInfo.point.y - hitInfo.collider.bounds.min.y) * (copiedTexture2D.height / hitInfo.collider.bounds.size.y));
+        int Y = (int)((hitInfo.point.y - hitInfo.collider.bounds.min.y) * (copiedTexture2D.height / hitInfo.collider.bounds.size.y));
         for (int x = 0; x < texture2d.width; x++)
         {
-            for (int z = 0; z < texture2d.height; z++)
+            for (int y = 0; y < texture2d.height; y++)
             {
                 diffX = x - X;
-                diffZ = z - Z;
-                if (diffX * diffX + diffZ * diffZ <= radius * radius)
+                diffY = y - Y;
+                if (diffX * diffX + diffY * diffY <= radius * radius)
                 {
-                    texture2d.SetPixel(x, z, InitialColor);
+                    texture2d.SetPixel(x, y, InitialColor);
                 }
                 else
                 {
-                    texture2d.SetPixel(x, z, copiedTexture2D.GetPixel(x, z));
+                    texture2d.SetPixel(x, y, copiedTexture2D.GetPixel(x, y));
                 }
             }
         }
@@ -59,8 +59,8 @@ public class Painting : MonoBehaviour
        
         SpriteRenderer spriteRenderer = gameObject.GetComponent<SpriteRenderer>();
         Texture2D texture2d = CopyTexture2D(spriteRenderer.sprite.texture);
-        string Names = spriteRenderer.sprite.name;
+        string spriteName = spriteRenderer.sprite.name;
         spriteRenderer.sprite = Sprite.Create(texture2d, spriteRenderer.sprite.rect, new Vector2(0.5f, 0.5f));
-        spriteRenderer.sprite.name = Names;
+        spriteRenderer.sprite.name = spriteName;
     }
 }
