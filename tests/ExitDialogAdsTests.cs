@@ -16,13 +16,13 @@ public class ExitDialogTests : GameTest
         return dialog;
     }
 
-    // The player presses Escape (Android's back key) for one frame; the dialog slides in.
+    // The player presses Escape (Android's back key) and holds it while the dialog slides in.
     internal static void Escape()
     {
         Host.SetKey(KeyCode.Escape, true);
-        Host.Frame();
-        Host.SetKey(KeyCode.Escape, false);
         Host.Run(0.5f);
+        Host.SetKey(KeyCode.Escape, false);
+        Host.Frame();
     }
 
     static void AssertMenuUsable(bool usable)

@@ -213,6 +213,10 @@ public class HairStyleTests : GameTest
             Assert.False(pinBtn.interactable);
             Stroke();
             Host.Run(0.6f);
+            // Each stroke's turn of the hair layers is over by then.
+            float turned = Z(GameObject.Find("HairLayer3"));
+            Host.Frame();
+            Assert.Equal(turned, Z(GameObject.Find("HairLayer3")), 3);
         }
         Assert.Equal(1f, Get<SpriteRenderer>("Final").color.a);
         Assert.Equal(0f, Get<SpriteRenderer>("Hair1").color.a);

@@ -89,6 +89,7 @@ public class MixerSoundTests : GameTest
         Assert.True(foot.isPlaying);
         SoundController.Inst.SoundStop("Foot");
         Assert.False(foot.isPlaying);
+        Assert.Same(SoundController.Inst, SoundController.Inst);
 
         GameObject music = Make("BgSound", typeof(AudioSource), typeof(BgSoundController));
         SceneManager.LoadScene(1);

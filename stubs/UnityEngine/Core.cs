@@ -12,8 +12,8 @@ namespace UnityEngine
 
         public virtual string name { get { return objectName; } set { objectName = value; } }
 
-        static bool Gone(Object o) { return (object)o == null || o.destroyed; }
-        // A destroyed object compares equal to null, as in Unity.
+        static bool Gone(Object o) { return (object)o == null || o.destroyed || (o is MonoBehaviour && (object)((Component)o).gameObject == null); }
+        // A destroyed object, or a script made with new and on no object, compares equal to null, as in Unity.
         public static bool operator ==(Object a, Object b)
         {
             if (Gone(a) || Gone(b)) return Gone(a) && Gone(b);

@@ -87,7 +87,8 @@ namespace UnityEngine
 
         public static void SetKey(KeyCode key, bool held)
         {
-            if (held) Input.keys.Add(key); else Input.keys.Remove(key);
+            if (held && Input.keys.Add(key)) Input.down.Add(key);
+            if (!held) Input.keys.Remove(key);
         }
 
         public static void SetMouseButton(int button, bool held)

@@ -19,12 +19,13 @@ namespace UnityEngine
     public static class Input
     {
         internal static readonly bool[] held = new bool[3], up = new bool[3];
-        internal static readonly HashSet<KeyCode> keys = new HashSet<KeyCode>();
+        internal static readonly HashSet<KeyCode> keys = new HashSet<KeyCode>(), down = new HashSet<KeyCode>();
         public static Vector3 mousePosition { get; internal set; }
         public static bool GetMouseButton(int button) { return held[button]; }
         public static bool GetMouseButtonUp(int button) { return up[button]; }
         public static bool GetKey(KeyCode key) { return keys.Contains(key); }
-        internal static void EndFrame() { Array.Clear(up, 0, up.Length); }
+        public static bool GetKeyDown(KeyCode key) { return down.Contains(key); }
+        internal static void EndFrame() { Array.Clear(up, 0, up.Length); down.Clear(); }
         internal static void Clear() { Array.Clear(held, 0, 3); EndFrame(); keys.Clear(); mousePosition = Vector3.zero; }
     }
 

@@ -164,7 +164,7 @@ public class Comb2Coll : MonoBehaviour
                         }
                         if (GameManager.Instance.ArrowCount == 22)
                         {
-                            ITween.Rotations("HairLayer3", 1.43f, 1.82f, 0f, iTween.EaseType.linear, "", gameObject);
+                            ITween.Rotations("HairLayer3", 1.43f, .5f, 0, iTween.EaseType.linear, "", gameObject);
                             GameObject.Find("BraidingStyle1").GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 1);
                             GameObject.Find("BraidingStyle1").GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("HairStyle/Braiding2/BraidingS26");
                             GameObject.Find("TaskS" + Random.Range(1, 7)).GetComponent<ParticleSystem>().Play();

@@ -4,7 +4,7 @@ public class ExitDialog : MonoBehaviour
 {
 	void Update () 
 	{
-		if (Input.GetKey (KeyCode.Escape))
+		if (Input.GetKeyDown (KeyCode.Escape))
 		{
 			gameObject.transform.position = new Vector3(-6.807143f,0.1563221f,-0.79f);
 			iTween.MoveTo(gameObject, iTween.Hash("position", new Vector3(0,0,-0.79f),"easeType",iTween.EaseType.easeOutQuad,"time",0.3f,"oncomplete", "", "oncompletetarget",gameObject));

@@ -14,7 +14,7 @@ public class SoundController : MonoBehaviour {
         {
             if (inst == null)
             {
-                inst = new SoundController();
+                inst = new GameObject("SoundController").AddComponent<SoundController>();
             }
             return inst;
         }
